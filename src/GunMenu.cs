@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GunMenu : MonoBehaviour
+{
+	public static int CharSelect;
+}
