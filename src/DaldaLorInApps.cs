@@ -18,6 +18,7 @@ public class DaldaLorInApps : MonoBehaviour
 
 	void Start ()
 	{
+		GoogleBilling.purchaseSucceededEvent += purchaseSucessEvent;
 	}
 
 	public void purchaseSucessEvent (GooglePurchase purchase)
