@@ -46,4 +46,63 @@ public class LevelTests
 		Assert.False (GameManager.shoulders || GameManager.stomachs || GameManager.knee || GameManager.foot || GameManager.head);
 		Assert.Same (level.manager, GameManager.instance);
 	}
+
+	[Theory]
+	[InlineData ("shoulders", "ShoulderHit1", "ShoulderHit1", "FallBack", "BackFinalDeath")]
+	[InlineData ("stomachs", "StomachHit", "StomachHit", "FallFront", "FrontFinalDeath")]
+	[InlineData ("knee", "KneeShot", "KneeShot", "FallFront", "FrontFinalDeath")]
+	[InlineData ("foot", "FootShot", "FootHit", "FallBack", "BackFinalDeath")]
+	public void ThreeHitsOnAPartHurtTwiceThenKill (string flag, string handler, params string[] triggers)
+	{
+		Level level = new Level ();
+		typeof (GameManager).GetField (flag).SetValue (null, true);
+		string[] bars = { "h5", "h3", "h1" }, clips = { "hurt", "hurt", "die" };
+		for (int i = 0; i < 3; i++) {
+			Assert.Equal (100, level.player.Health_Player);
+			typeof (GameManager).GetMethod (handler).Invoke (GameManager.instance, new object[] { level.anim });
+			Assert.Equal (bars [i], level.Bar);
+			Assert.Equal (triggers [i], level.anim.triggers [i]);
+			Assert.Equal (clips [i], level.player.audio.clip.name);
+		}
+		Assert.Equal (0, level.player.Health_Player);
+		if (flag != "shoulders")
+			Assert.True (level.manager.isDeath);
+	}
+
+	[Fact]
+	public void HitsNeedTheirPartsFlagAndPartsCountApart ()
+	{
+		Level level = new Level ();
+		GameManager.instance.ShoulderHit1 (level.anim);
+		GameManager.instance.StomachHit (level.anim);
+		GameManager.instance.KneeShot (level.anim);
+		GameManager.instance.FootShot (level.anim);
+		Assert.Empty (level.anim.triggers);
+		Assert.Null (level.Bar);
+		GameManager.shoulders = GameManager.stomachs = true;
+		GameManager.instance.ShoulderHit1 (level.anim);
+		GameManager.instance.StomachHit (level.anim);
+		Assert.Equal (new[] { "ShoulderHit1", "StomachHit" }, level.anim.triggers);
+		Assert.Equal (100, level.player.Health_Player);
+	}
+
+	[Fact]
+	public void AHeadShotKillsAtOnce ()
+	{
+		Level level = new Level ();
+		GameManager.instance.HeadShot (level.anim);
+		Assert.Equal ("headshot", Assert.Single (level.anim.triggers));
+		Assert.Equal ("h1", level.Bar);
+		Assert.Equal (0, level.player.Health_Player);
+		Assert.True (GameManager.head);
+	}
+
+	[Fact]
+	public void TheFailSoundPlaysT2 ()
+	{
+		Level level = new Level ();
+		GameManager.instance.PlayFailSound ();
+		Assert.Equal ("t2", level.manager.audio.clip.name);
+		Assert.True (level.manager.audio.isPlaying);
+	}
 }
