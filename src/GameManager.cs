@@ -23,7 +23,7 @@ public class GameManager : MonoBehaviour {
 	/// Per-part hit counts: 0 shows h5, 1 shows h3, and 2 or more plays the death branch and sets
 	/// health to 0. Parts count separately, so one shoulder hit plus one stomach hit is not fatal.
 	/// </summary>
-	int shouldHitCount = 0;
+	int shoulderHitCount = 0;
 	
 	int StomachHitCount = 0;
 	
@@ -69,17 +69,12 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void HeadShot(Animator anim){
 
-		bool hasHit = true;
-
-		head = hasHit;
+		head = true;
 		
-		if(hasHit)
-		{
-			PlayerController.mee.PlayerDieSound ();
-			anim.SetTrigger("headshot");
-			PlayerController.myScript.Health_Player = 0;
-			PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
-		}
+		PlayerController.mee.PlayerDieSound ();
+		anim.SetTrigger("headshot");
+		PlayerController.myScript.Health_Player = 0;
+		PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
 		
 
 	}
@@ -89,23 +84,23 @@ public class GameManager : MonoBehaviour {
 		{
 			// The count keeps rising after the third hit, so any later hit replays the death
 			// branch.
-			if(shouldHitCount == 0)
+			if(shoulderHitCount == 0)
 			{ 
 				PlayerController.mee.PlayerHurtSound ();
 				
 				Debug.Log(anim.GetCurrentAnimatorStateInfo(0));
 				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
 				anim.SetTrigger("ShoulderHit1");
-				shouldHitCount++;
+				shoulderHitCount++;
 				
 			}
-			else if(shouldHitCount == 1)
+			else if(shoulderHitCount == 1)
 			{
 				PlayerController.mee.PlayerHurtSound ();
 				
 				anim.SetTrigger("FallBack");
 				
-				shouldHitCount++;
+				shoulderHitCount++;
 				
 				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
 				
@@ -118,7 +113,7 @@ public class GameManager : MonoBehaviour {
 					
 				anim.SetTrigger("BackFinalDeath");
 
-				shouldHitCount++;
+				shoulderHitCount++;
 
 				PlayerController.myScript.Health_Player = 0;
 			}
