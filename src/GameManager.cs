@@ -71,10 +71,10 @@ public class GameManager : MonoBehaviour {
 
 		head = true;
 		
-		PlayerController.mee.PlayerDieSound ();
+		PlayerController.myScript.PlayerDieSound ();
 		anim.SetTrigger("headshot");
 		PlayerController.myScript.Health_Player = 0;
-		PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
+		PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
 		
 
 	}
@@ -86,30 +86,30 @@ public class GameManager : MonoBehaviour {
 			// branch.
 			if(shoulderHitCount == 0)
 			{ 
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 				
 				Debug.Log(anim.GetCurrentAnimatorStateInfo(0));
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
 				anim.SetTrigger("ShoulderHit1");
 				shoulderHitCount++;
 				
 			}
 			else if(shoulderHitCount == 1)
 			{
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 				
 				anim.SetTrigger("FallBack");
 				
 				shoulderHitCount++;
 				
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
 				
 			}
 			else
 			{ 
-				PlayerController.mee.PlayerDieSound ();
+				PlayerController.myScript.PlayerDieSound ();
 
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
 					
 				anim.SetTrigger("BackFinalDeath");
 
@@ -133,34 +133,34 @@ public class GameManager : MonoBehaviour {
 		{
 			if(StomachHitCount == 0)
 			{
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 				
 				
 				anim.SetTrigger("StomachHit");
 				StomachHitCount++;
 				
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
 			}
 			else if(StomachHitCount == 1)
 			{
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 				
 				
 				anim.SetTrigger("FallFront");
 				
 				StomachHitCount++;
 				
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
 				
 				
 			}
 			else
 			{ 
-				PlayerController.mee.PlayerDieSound ();
+				PlayerController.myScript.PlayerDieSound ();
 
 				isDeath = true;
 
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
 				
 				anim.SetTrigger("FrontFinalDeath");
 				
@@ -179,30 +179,30 @@ public class GameManager : MonoBehaviour {
 		{
 			if(KneeShotCount == 0)
 			{
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 				
 				
 				anim.SetTrigger("KneeShot");
 				KneeShotCount++;
 				
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
 			}
 			else if(KneeShotCount == 1)
 			{ 
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 
 				anim.SetTrigger("FallFront");
 				KneeShotCount++;
 
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
 				
 				
 			}
 			else
 			{
-				PlayerController.mee.PlayerDieSound ();
+				PlayerController.myScript.PlayerDieSound ();
 
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
 				isDeath = true;
 				
 				anim.SetTrigger("FrontFinalDeath");
@@ -224,30 +224,30 @@ public class GameManager : MonoBehaviour {
 		{
 			if(FootShotCount == 0)
 			{
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 				
 				
 				anim.SetTrigger("FootHit");
 				FootShotCount++;
 				
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h5") as Texture2D;
 			}
 			else if(FootShotCount == 1)
 			{ 
-				PlayerController.mee.PlayerHurtSound ();
+				PlayerController.myScript.PlayerHurtSound ();
 
 				anim.SetTrigger("FallBack");
 				FootShotCount++;
 
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h3") as Texture2D;
 				
 				
 			}
 			else
 			{ 
-				PlayerController.mee.PlayerDieSound ();
+				PlayerController.myScript.PlayerDieSound ();
 
-				PlayerController.mee.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
+				PlayerController.myScript.playerHealth.GetComponent<GUITexture>().texture = Resources.Load("h1") as Texture2D;
 				isDeath = true;
 				
 				anim.SetTrigger("BackFinalDeath");

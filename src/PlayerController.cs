@@ -2,11 +2,10 @@ using UnityEngine;
 
 /// <summary>
 /// The player: its health, the health bar that GameManager's hit handlers set, and its hurt and die
-/// sounds. Other scripts reach it through the statics mee and myScript.
+/// sounds. Other scripts reach it through the static myScript.
 /// </summary>
 public class PlayerController : MonoBehaviour
 {
-	public static PlayerController mee;
 	public static PlayerController myScript;
 
 	public int Health_Player = 100;
@@ -16,7 +15,6 @@ public class PlayerController : MonoBehaviour
 
 	void Awake ()
 	{
-		mee = this;
 		myScript = this;
 	}
 
