@@ -45,7 +45,7 @@ public class Trigger1 : MonoBehaviour {
 						Rect wheelTextureRect = wheelTexture.GetScreenRect();
 						// Sliding out of the rect releases the button. Sliding back in does not
 						// press it again, because only Began touches start a press.
-						if(wheelTextureRect.Contains(new Vector2(touch.position.x,touch.position.y)))
+						if(wheelTextureRect.Contains(touch.position))
 						{
 							Is_Trigger1=true;
 							wheelBeingHeld = true;
@@ -67,7 +67,7 @@ public class Trigger1 : MonoBehaviour {
 				if(touch.phase == TouchPhase.Began)
 				{
 					Rect wheelTextureRect = wheelTexture.GetScreenRect();
-					if(wheelTextureRect.Contains(new Vector2(touch.position.x,touch.position.y)))
+					if(wheelTextureRect.Contains(touch.position))
 					{
 						Is_Trigger1=true;
 						wheelBeingHeld = true;

@@ -44,7 +44,7 @@ public class Trigger2 : MonoBehaviour {
 								Rect wheelTextureRect = wheelTexture.GetScreenRect();
 								// A Moved touch outside the rect releases the button. A Stationary
 								// touch keeps the current state.
-								if(wheelTextureRect.Contains(new Vector2(touch.position.x,touch.position.y)))
+								if(wheelTextureRect.Contains(touch.position))
 								{
 									Is_Trigger2=true;
 									wheelBeingHeld = true;
@@ -68,7 +68,7 @@ public class Trigger2 : MonoBehaviour {
 				if(touch.phase == TouchPhase.Began)
 					{
 						Rect wheelTextureRect = wheelTexture.GetScreenRect();
-					if(wheelTextureRect.Contains(new Vector2(touch.position.x,touch.position.y)))
+					if(wheelTextureRect.Contains(touch.position))
 						{
 							Is_Trigger2=true;
 							wheelBeingHeld = true;
